@@ -9,7 +9,7 @@ public partial class pubvar : MonoBehaviour
 {
 	// Use this for initialization
 	void Start () {
-	
+		myScreenW = Screen.width;
 	}
 	
 	// Update is called once per frame
