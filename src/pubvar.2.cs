@@ -87,7 +87,7 @@ public partial class pubvar : MonoBehaviour
 					j = UnityEngine.Random.Range(1, myint - 1);
 
 					if (pk && mydic.avoiditems[j] != string.Empty) {
-						mydic.xused[j] = true;
+						mydic.xtxused[j] = testnum;
 					}
 					if (testnum == 4 || testnum == 6) {
 						if (mydic.han[j] == string.Empty) {

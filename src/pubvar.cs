@@ -323,8 +323,8 @@ public partial class pubvar
     public static int[] grphScores = new int[7];
     public static bool ScoreAlreadySent = false;//已經送過分數就不再送
     //
-    public static string serverBaseAddr = "http://www.vocabscore.example";
-    public static string serverBaseAddrSC = "http://www.vocabscore-sc.example/portal2";//後台簡體
+    public static string serverBaseAddr = "https://www.vocabscore.example";
+    public static string serverBaseAddrSC = "https://www.vocabscore-sc.example/portal2";//後台簡體
     public static string HelpBaseAddr = "http://www2.vocabhelp.example/directions/JVQC_directions2-cht.php";
     public static string HelpBaseAddrSC = "http://www2.vocabhelp.example/directions/JVQC_directions2-chs.php";//使用教學簡體
     /// <summary>

@@ -37,6 +37,14 @@ public class LoginOnlineTests
 	}
 
 	[Fact]
+	public void ServerPagesThatGetCredentialsAndScoresAreReachedOverHttps() {
+		Scene.Pubvar();
+		foreach (string url in new[] { pubvar.LoginURL, pubvar.saveRegURL, pubvar.SaveScoreURL, pubvar.getCertURL, pubvar.serverBaseAddrSC }) {
+			Assert.StartsWith("https://", url);
+		}
+	}
+
+	[Fact]
 	public void LoginOnlineWithoutServerSaysTheNetworkFailed() {
 		pubvar p = Scene.Pubvar();
 		pubvar.LogoutURL = "http://127.0.0.1:" + FreePort() + "/testing/loginOnline.php";
