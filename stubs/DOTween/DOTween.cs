@@ -1,2 +1,2 @@
-// Stand-in of DOTween: pubvar.2.cs only names its namespace (using DG.Tweening;), so the namespace is all there is.
+// Stand-in of DOTween: pubvar.Helpers.cs only names its namespace (using DG.Tweening;), so the namespace is all there is.
 namespace DG.Tweening { }
