@@ -152,8 +152,7 @@ public partial class pubvar : MonoBehaviour
 		if (xEnd) {
 			oxs[2, tt] = (int) (timeLimit[tt] - timeRemaining);
 			if (oxs[0, tt] + oxs[1, tt] != mypicknum - 1) {
-				int xorw = mypicknum - 1 - (oxs[0, tt]+ oxs[1, tt]);
-				oxs[1, tt] += xorw;
+				oxs[1, tt] += mypicknum - 1 - (oxs[0, tt]+ oxs[1, tt]);
 			}
 		}
 	}
@@ -164,8 +163,7 @@ public partial class pubvar : MonoBehaviour
 		} else {
 			int xmin = oxs[2, ttnum] / 60;
 			int xsec = oxs[2, ttnum] % 60;
-			string s1 = xmin.ToString("00") + ":" + xsec.ToString("00");
-			xout = StrTable[2] + s1;
+			xout = StrTable[2] + xmin.ToString("00") + ":" + xsec.ToString("00");
 		}
 		return xout;
 	}
@@ -339,9 +337,8 @@ public partial class pubvar : MonoBehaviour
 	
 	//how dynamic font size in GUI
 	public static int dynamicfontsize (string xStr) { //30, 50, 70, 110, 150, title
-		int t = 32;
 		if (xStr == null) {
-			return t;
+			return 32;
 		}
 
 		int l = xStr.Length;

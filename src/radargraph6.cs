@@ -18,9 +18,7 @@ public class radargraph6 : MonoBehaviour {
 		xradar.transform.SetParent(transform, false);
 		graph = xradar.GetComponent<WMG_Radar_Graph>();
 		float gratio = Screen.height/pubvar.baseH;
-		float xlocalX = gratio * 2.3f;
-		float xlocalY = gratio * 2.3f;
-		graph.transform.localScale = new Vector3(xlocalX, xlocalY, 1f);
+		graph.transform.localScale = new Vector3(gratio * 2.3f, gratio * 2.3f, 1f);
 
 		waitTime = new WaitForSeconds(2);
 
