@@ -245,18 +245,18 @@ public partial class pubvar
     /// it moves below, it is still 0 here and all thirteen arrays are created empty. Each array
     /// holds TotalNumVoc + 1 = 2492 slots, indices 0 to 2491.
     /// </summary>
-    public static pubvar.dicwords mydic = new pubvar.dicwords(new int[myint], new int[myint], new int[myint], new int[myint], new string[myint], new string[myint], new string[myint], new string[myint], new string[myint], new string[myint], new string[myint], new bool[myint], new int[myint]);
+    public static dicwords mydic = new dicwords(new int[myint], new int[myint], new int[myint], new int[myint], new string[myint], new string[myint], new string[myint], new string[myint], new string[myint], new string[myint], new string[myint], new bool[myint], new int[myint]);
     /// <summary>
     /// A second set of arrays of the same size as mydic, so test data can be changed without
     /// touching mydic.
     /// </summary>
-    public static pubvar.dicwords mydic2 = new pubvar.dicwords(new int[myint], new int[myint], new int[myint], new int[myint], new string[myint], new string[myint], new string[myint], new string[myint], new string[myint], new string[myint], new string[myint], new bool[myint], new int[myint]);//  用於測驗用途
+    public static dicwords mydic2 = new dicwords(new int[myint], new int[myint], new int[myint], new int[myint], new string[myint], new string[myint], new string[myint], new string[myint], new string[myint], new string[myint], new string[myint], new bool[myint], new int[myint]);//  用於測驗用途
 
     /// <summary>
     /// Each of the twelve arrays holds 6 * mypicknum = 606 slots. mypicknum must stay declared
     /// above this line for the same initialization-order reason as mydic.
     /// </summary>
-    public static pubvar.pickeditems mypick = new pubvar.pickeditems(new int[6 * mypicknum], new int[6 * mypicknum], new bool[6 * mypicknum], new string[6 * mypicknum], new int[6 * mypicknum], new string[6 * mypicknum], new int[6 * mypicknum], new string[6 * mypicknum], new int[6 * mypicknum], new string[6 * mypicknum], new int[6 * mypicknum], new string[6 * mypicknum]);
+    public static pickeditems mypick = new pickeditems(new int[6 * mypicknum], new int[6 * mypicknum], new bool[6 * mypicknum], new string[6 * mypicknum], new int[6 * mypicknum], new string[6 * mypicknum], new int[6 * mypicknum], new string[6 * mypicknum], new int[6 * mypicknum], new string[6 * mypicknum], new int[6 * mypicknum], new string[6 * mypicknum]);
     /// <summary>
     /// Six entries, one per mode. This is one fewer than the 7 entries in testTitles.
     /// </summary>
