@@ -56,7 +56,7 @@ public class radargraph6 : MonoBehaviour {
 		graph.labelStrings.Add (pubvar.testTitles[4]);
 		graph.labelStrings.Add (pubvar.testTitles[5]);
 		graph.labelStrings.Add (pubvar.testTitles[6]);
-		StartCoroutine(startTests());
+		StartCoroutine(showScores());
 	}
 
 	void OnGUI() {
@@ -66,23 +66,23 @@ public class radargraph6 : MonoBehaviour {
 		}
 	}
 
-	//tests
-	IEnumerator startTests() {
+	//show the scores
+	IEnumerator showScores() {
 		//Wait for the graph to finish initializing
 		yield return new WaitForEndOfFrame();
 
 		//add a series initialized with the scores
 		addSeriesWithData();
 
-		StartCoroutine(legendTests());
+		StartCoroutine(delay());
 	}
 
 	//get waitTime sec
-	IEnumerator legendTests() { //just delay
+	IEnumerator delay() {
 		yield return waitTime;
 	}
 
-	//add data test
+	//add the scores as a series
 	void addSeriesWithData() {
 		//one value per axis
 		List<float> newPointsList = new List<float>();
