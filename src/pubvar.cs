@@ -7,10 +7,6 @@ public partial class pubvar
     public static string VerStr;//  version
     public static string myTitle = "JVQC 日文單詞能力 N2 ";
     public static string myTitle2 = "JVQC 日文單詞能力 N2 ";
-    /// <summary>
-    /// Sizes every dictionary array through myint. It must be set before the class initializes,
-    /// because later changes do not resize anything.
-    /// </summary>
     public static int TotalNumVoc = 2491;
     public static int myGrade = 103;//  1==PC, 101,102,103==Pad
     public static int authBit = 10;//  authbits, how many pieces numbers in authcode + 1
@@ -20,11 +16,6 @@ public partial class pubvar
     public static string myCmpNm = "Nordwing";
     public static string myMsg = "歡迎光臨Nordwing測評系統!";
     public static int CutDict = 0;//  =1 cut 3 voc from dictionary
-    /// <summary>
-    /// Entries are looked up by position, and the trailing index comments stop after 75, so
-    /// inserting or removing an entry anywhere shifts every later index that callers use. Add new
-    /// text only before the final string.Empty.
-    /// </summary>
     public static string[] StrTable = new string[] {
         "返回",//0
         "本測驗餘時:",//1
@@ -225,49 +216,18 @@ public partial class pubvar
 
     //-------------
     public static int myint = TotalNumVoc + 1;
-    /// <summary>
-    /// Uses integer division: 2491 / 2 = 1245, minus 1 gives 1244. It is computed once at class
-    /// initialization, so assigning TotalNumVoc later does not update it.
-    /// </summary>
     public static int halfTotalNumVoc = TotalNumVoc / 2 - 1;//1244
-    /// <summary>
-    /// The arrays in mypick are sized from this value, so changing it changes their length: 6 * 101
-    /// = 606 slots.
-    /// </summary>
     public static int mypicknum = 101;//鍵盤練習字數+1
     public static int xitem = 0;//  =0, int xcol=init_col
-    /// <summary>
-    /// One flag per entry of testTitles, so the length must stay 7.
-    /// </summary>
     public static bool[] toggleTxt = new bool[7] { true, true, true, true, true, true, true };//  toggle= true as init
-    /// <summary>
-    /// Static initializers in this file run top to bottom, so myint must stay above this line. If
-    /// it moves below, it is still 0 here and all thirteen arrays are created empty. Each array
-    /// holds TotalNumVoc + 1 = 2492 slots, indices 0 to 2491.
-    /// </summary>
     public static dicwords mydic = new dicwords(new int[myint], new int[myint], new int[myint], new int[myint], new string[myint], new string[myint], new string[myint], new string[myint], new string[myint], new string[myint], new string[myint], new bool[myint], new int[myint]);
-    /// <summary>
-    /// A second set of arrays of the same size as mydic, so test data can be changed without
-    /// touching mydic.
-    /// </summary>
     public static dicwords mydic2 = new dicwords(new int[myint], new int[myint], new int[myint], new int[myint], new string[myint], new string[myint], new string[myint], new string[myint], new string[myint], new string[myint], new string[myint], new bool[myint], new int[myint]);//  用於測驗用途
 
-    /// <summary>
-    /// Each of the twelve arrays holds 6 * mypicknum = 606 slots. mypicknum must stay declared
-    /// above this line for the same initialization-order reason as mydic.
-    /// </summary>
     public static pickeditems mypick = new pickeditems(new int[6 * mypicknum], new int[6 * mypicknum], new bool[6 * mypicknum], new string[6 * mypicknum], new int[6 * mypicknum], new string[6 * mypicknum], new int[6 * mypicknum], new string[6 * mypicknum], new int[6 * mypicknum], new string[6 * mypicknum], new int[6 * mypicknum], new string[6 * mypicknum]);
-    /// <summary>
-    /// Six entries, one per mode. This is one fewer than the 7 entries in testTitles.
-    /// </summary>
     public static int[] myoptions = new int[6] { -1, 0, 0, 0, 0, -1 };// options for 6 modes
 
     public static int[,] oxs = new int[3, 7];//  oxs:score array o=0,x=1
     public static float timeRemaining = 0f;//  the test timer
-    /// <summary>
-    /// Index 0 is the PK test and 1 to 6 are tests 1 to 6, matching testTitles. This array,
-    /// toggleTxt, grphScores and the second dimension of oxs all need 7 entries.
-    /// </summary>
     public static float[] timeLimit = new float[7] { 0f, 1200f, 600f, 600f, 600f, 600f, 600f };//測驗0,1~6題時間限制
     public static bool xEnd = false;//測驗結束
     public static bool anaFlag = false;//  switch to analyst mode or do test
@@ -298,16 +258,9 @@ public partial class pubvar
     public static bool MyMsgBox = false;
     public static bool MyYNdiag = false;// 全域訊息箱
     public static bool MyYesBtn = false;// 全域訊息箱
-    /// <summary>
-    /// Derived from mypicknum at initialization: 101 - 1 = 100.
-    /// </summary>
     public static int numWdLearn = mypicknum - 1;
     public static string PKAuth;
     public static float baseW = 1024.0f, baseH = 768.0f;//  base screen
-    /// <summary>
-    /// Read once, when the class is first touched. A later resolution change leaves it stale. With
-    /// a 1280-wide screen: (1280 - 1024) / 2 = 128.
-    /// </summary>
     public static float deltaW = (Screen.width - baseW) / 2.0f; //  delta x because of level design
 
     //-----------------------------------------------------------------------------------
@@ -327,10 +280,6 @@ public partial class pubvar
     public static string serverBaseAddrSC = "https://www.vocabscore-sc.example/portal2";//後台簡體
     public static string HelpBaseAddr = "http://www2.vocabhelp.example/directions/JVQC_directions2-cht.php";
     public static string HelpBaseAddrSC = "http://www2.vocabhelp.example/directions/JVQC_directions2-chs.php";//使用教學簡體
-    /// <summary>
-    /// This URL and the others built from serverBaseAddr are joined at initialization. Reassigning
-    /// serverBaseAddr afterwards does not change any of them.
-    /// </summary>
     public static string serverAddr = serverBaseAddr + "/VQScore010";
     public static string LoginURL = serverBaseAddr + "/testing/loginget5th.php";
     public static string LoginURL2 = serverBaseAddr + "/VQScore/getdatetime.php";
@@ -340,10 +289,6 @@ public partial class pubvar
     public static string getLastScoreURL = serverBaseAddr + "/testing/getLastScore.php";
     //
     public static string SetUserAgreeURL = serverBaseAddr + "/testing/SetUserAgree.php";
-    /// <summary>
-    /// Color32 channels are 0 to 255 and are converted to Color's 0 to 1 range, so 7 becomes about
-    /// 0.027. The hex for this colour is 075470.
-    /// </summary>
     public static Color myBlue = new Color32(7, 84, 112, 255);
     public static Color mycolor2 = new Color32(1, 121, 209, 255);//1e79d1
     public static Color mycolor3 = new Color32(2, 2, 2, 255);//020202
@@ -368,10 +313,6 @@ public partial class pubvar
     private int j;
     private string targetAvoidStr;
 
-    /// <summary>
-    /// Runs after all field initializers in this file, so VerStr is only set once the rest of the
-    /// static state is built.
-    /// </summary>
     static pubvar()
     {
         VerStr = "Ver.03262022";//  version
